@@ -41,7 +41,7 @@ public class RecoverPower : MonoBehaviour
     //离开区域后停止恢复
     void OnTriggerExit(Collider other)
     {
-        if (other.gameObject == player || (other.gameObject.tag == "Enemy" && other is CapsuleCollider))
+        if (other.gameObject == player)
         {
             IsInRoom = false;
         }

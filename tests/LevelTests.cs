@@ -102,7 +102,7 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void RecoveryStopsAtFullHealthAndWhenAnEnemyBodyLeaves ()
+	public void RecoveryStopsAtFullHealthButNotWhenAnEnemyLeaves ()
 	{
 		GameObject player = Player ();
 		PlayerHealth health = player.GetComponent<PlayerHealth> ();
@@ -111,11 +111,8 @@ public class LevelTests : GameTest
 		Engine.Frame (1f);
 		Assert.Equal (100f, health.health);
 		GameObject enemy = Make ("Enemy", "Enemy");
-		room.SendMessage ("OnTriggerExit", enemy.AddComponent<Collider> ());
-		health.health = 90f;
-		Engine.Frame (1f);
-		Assert.Equal (92f, health.health, 3);
 		room.SendMessage ("OnTriggerExit", enemy.AddComponent<CapsuleCollider> ());
+		health.health = 90f;
 		Engine.Frame (1f);
 		Assert.Equal (92f, health.health, 3);
 	}
