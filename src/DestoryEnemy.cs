@@ -39,7 +39,7 @@ public class DestoryEnemy : MonoBehaviour
             destroyEnemy_01.Play();
             // Destroy is deferred to the end of the frame, so the enemy's transform is still
             // readable here.
-            GameObject bigBlasterExplosions = Instantiate(EX, new Vector3(other.gameObject.transform.position.x, other.gameObject.transform.position.y, other.gameObject.transform.position.z), other.gameObject.transform.rotation) as GameObject;
+            GameObject bigBlasterExplosions = Instantiate(EX, other.gameObject.transform.position, other.gameObject.transform.rotation) as GameObject;
             // The explosion effect is removed after two seconds.
             Destroy(bigBlasterExplosions, 2.0f);
             destroyenemys = true;
@@ -52,7 +52,7 @@ public class DestoryEnemy : MonoBehaviour
 
             Debug.Log("BOSS-----");
             destroyEnemy_01.Play();
-            GameObject bigBlasterExplosions = Instantiate(EX, new Vector3(other.gameObject.transform.position.x, other.gameObject.transform.position.y, other.gameObject.transform.position.z), other.gameObject.transform.rotation) as GameObject;
+            GameObject bigBlasterExplosions = Instantiate(EX, other.gameObject.transform.position, other.gameObject.transform.rotation) as GameObject;
             Destroy(bigBlasterExplosions, 2.0f);
             destroyenemys = true;
 

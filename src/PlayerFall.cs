@@ -37,7 +37,7 @@ public class PlayerFall : MonoBehaviour
             Debug.Log("111111111111111111");
             isStart = true;
             // The fall copy takes the player's pose before the real player is hidden.
-            GameObject bigBlasterExplosions = Instantiate(playertemp, new Vector3(other.gameObject.transform.position.x, other.gameObject.transform.position.y, other.gameObject.transform.position.z), other.gameObject.transform.rotation) as GameObject;
+            Instantiate(playertemp, other.gameObject.transform.position, other.gameObject.transform.rotation);
 
             player.SetActive(false);
             UICanvas.SetActive(false);
