@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class PlayerHealth : MonoBehaviour {
 
-	public float health = 100f;
+	public float health = fullHealth;
 	const float fullHealth = 100f;
 
 	// The recovery room raises health, never above full.
